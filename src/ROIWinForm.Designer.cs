@@ -358,6 +358,7 @@ namespace ElviRel
             this.tB_RegPara4.Name = "tB_RegPara4";
             this.tB_RegPara4.Size = new System.Drawing.Size(95, 20);
             this.tB_RegPara4.TabIndex = 11;
+            this.tB_RegPara4.TextChanged += new System.EventHandler(this.TextBox_ValueChanged);
             // 
             // nuD_RegPara5
             // 
