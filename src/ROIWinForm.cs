@@ -100,7 +100,9 @@ public partial class ROIWinForm : Form
                     // From here the code uses image pixels for the numeric fields and display
                     // pixels for drawing. The two are linked only through _widthRatio and
                     // _heightRatio, because the PictureBox uses StretchImage.
+                    System.Drawing.Image oldImage = pnl_Display.Image;
                     pnl_Display.Image = System.Drawing.Image.FromFile(Filename);
+                    if (oldImage != null) oldImage.Dispose();
                     _imageWidth = pnl_Display.Image.Width;
                     _imageHeight = pnl_Display.Image.Height;
                     // The ratio is image pixels per display pixel. For example, a 1282 x 1080
@@ -138,16 +140,16 @@ public partial class ROIWinForm : Form
     /// </summary>
     private Point TranslateImagePosition(Point DisplayPoint)
     {
-        Point OriImgPoint = DisplayPoint;
+        Point OriImgPoint = new Point(Math.Max(0, DisplayPoint.X), Math.Max(0, DisplayPoint.Y));
 
         try
         {
             if (_widthRatio > 0 || _heightRatio > 0)
             {
-                // The cast truncates toward zero. Abs keeps negative mouse positions, seen while
-                // dragging outside the box, from becoming negative image coordinates.
-                OriImgPoint.X = (int)Math.Abs(DisplayPoint.X * _widthRatio);
-                OriImgPoint.Y = (int)Math.Abs(DisplayPoint.Y * _heightRatio);
+                // The cast truncates toward zero. Negative mouse positions, seen while dragging
+                // outside the box, are clamped to 0 above, so image coordinates are never negative.
+                OriImgPoint.X = (int)(OriImgPoint.X * _widthRatio);
+                OriImgPoint.Y = (int)(OriImgPoint.Y * _heightRatio);
             }
         }
         catch
@@ -364,8 +366,8 @@ public partial class ROIWinForm : Form
     /// <summary>
     /// Finishes a drag by filling the size fields from the release point, in image pixels, then
     /// restores drawing from the Show Region checkbox. For example, pressing at (200, 100) and
-    /// releasing at (150, 160) gives a width of 50 and a height of 60, because Abs discards the
-    /// direction of the drag.
+    /// releasing at (150, 160) gives a width of 50 and a height of 60 from (150, 100), because a
+    /// Rectangle or Ellipse starts at the smaller of the two points on each axis.
     /// </summary>
     private void pnl_Display_MouseUp(object sender, MouseEventArgs e)
     {
@@ -376,6 +378,8 @@ public partial class ROIWinForm : Form
             // Auto calc the width and height
             nuD_RegPara3.Value = Math.Abs(imgPos.X - nuD_RegPara1.Value);
             nuD_RegPara4.Value = Math.Abs(imgPos.Y - nuD_RegPara2.Value);
+            nuD_RegPara1.Value = Math.Min(imgPos.X, nuD_RegPara1.Value);
+            nuD_RegPara2.Value = Math.Min(imgPos.Y, nuD_RegPara2.Value);
         }
         else if (RegSelectedType == RegionSelectionType.Circle)
         {
@@ -397,6 +401,8 @@ public partial class ROIWinForm : Form
         {
             nuD_RegPara3.Value = Math.Abs(imgPos.X - nuD_RegPara1.Value);
             nuD_RegPara4.Value = Math.Abs(imgPos.Y - nuD_RegPara2.Value);
+            nuD_RegPara1.Value = Math.Min(imgPos.X, nuD_RegPara1.Value);
+            nuD_RegPara2.Value = Math.Min(imgPos.Y, nuD_RegPara2.Value);
         }
 
         IsShowRegionEnabled = cB_ShowRegion.Checked;
@@ -525,7 +531,9 @@ public partial class ROIWinForm : Form
                     // The text is rotated about its own anchor point by moving the origin there
                     // before rotating.
                     g.RotateTransform(-nAngle);
-                    g.DrawString(sText, new Font("Arial", 16), new SolidBrush(RegSelectedColor), 0, 0);
+                    using (Font font = new Font("Arial", 16))
+                    using (SolidBrush brush = new SolidBrush(RegSelectedColor))
+                        g.DrawString(sText, font, brush, 0, 0);
                 }
                 else if (RegSelectedType == RegionSelectionType.Line)
                 {
@@ -615,13 +623,14 @@ public partial class ROIWinForm : Form
     /// </summary>
     private void btn_SaveImage_Click(object sender, EventArgs e)
     {
+        Image img = null;
         try
         {
             if (pnl_Display.Image == null)
             {
                 return;
             }
-            Image img = new Bitmap(pnl_Display.Image);
+            img = new Bitmap(pnl_Display.Image);
             string Filename = @"Test.bmp";
 
             SaveFileDialog dlg = new SaveFileDialog();
@@ -659,8 +668,10 @@ public partial class ROIWinForm : Form
                                     (int)(nuD_RegPara2.Value - nuD_RegPara3.Value), (int)nuD_RegPara3.Value * 2, (int)nuD_RegPara3.Value * 2);
                                 break;
                             case RegionSelectionType.Text:
-                                gr.DrawString(tB_RegPara4.Text, new Font("Arial", 16), new SolidBrush(RegSelectedColor),
-                                    (float)(int)nuD_RegPara1.Value, (float)(int)nuD_RegPara2.Value);
+                                using (Font font = new Font("Arial", 16))
+                                using (SolidBrush brush = new SolidBrush(RegSelectedColor))
+                                    gr.DrawString(tB_RegPara4.Text, font, brush,
+                                        (float)(int)nuD_RegPara1.Value, (float)(int)nuD_RegPara2.Value);
                                 break;
                             case RegionSelectionType.Line:
                                 gr.DrawLine(p, (int)nuD_RegPara1.Value, (int)nuD_RegPara2.Value, (int)nuD_RegPara3.Value,
@@ -675,10 +686,16 @@ public partial class ROIWinForm : Form
                 }
             }
 
-            img.Save(Filename);
+            img.Save(Filename, System.Drawing.Imaging.ImageFormat.Bmp);
         }
         catch
-        { }
+        {
+            tB_Status2.AppendText("btn_SaveImage_Click failed\r\n");
+        }
+        finally
+        {
+            if (img != null) img.Dispose();
+        }
     }
 
     #endregion

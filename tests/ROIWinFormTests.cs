@@ -188,6 +188,7 @@ public class ROIWinFormTests : IDisposable
             Assert.Equal(Display.Image.Size, saved.Size);
             Assert.True(Lit(saved, Near(40, 90), Color.Yellow) > 0);
         }
+        Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path), 0, 2));
     }
 
     [Fact]
@@ -223,8 +224,9 @@ public class ROIWinFormTests : IDisposable
     [Fact]
     public void DragGivesEachShapeItsFields()
     {
+        Assert.Equal(new decimal[] { 10, 20, 0, 0 }, Drag("rB_Line", 10, 20, -5, -5).Take(4));
         form.LoadImage(BlackImage());
-        Assert.Equal(new decimal[] { 140, 120, 100, 60 }, Drag("rB_Ellipse", 70, 60, 20, 30).Take(4));
+        Assert.Equal(new decimal[] { 40, 60, 100, 60 }, Drag("rB_Ellipse", 70, 60, 20, 30).Take(4));
         Assert.Equal(new decimal[] { 100, 100, 10 }, Drag("rB_Circle", 50, 50, 53, 54).Take(3));
         Assert.Equal(new decimal[] { 20, 40, 60, 80 }, Drag("rB_Line", 10, 20, 30, 40).Take(4));
     }
@@ -245,6 +247,8 @@ public class ROIWinFormTests : IDisposable
         {
             Assert.Equal(0, Lit(saved, Near(140, 40), Color.Yellow));
         }
+        Assert.True(ClickThroughDialog("btn_SaveImage", Path.Combine(tempDir, "missing", "x.bmp")));
+        Assert.Contains("btn_SaveImage_Click failed", Get<TextBox>("tB_Status2").Text);
     }
 
     #endregion
