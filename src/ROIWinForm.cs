@@ -58,7 +58,7 @@ public partial class ROIWinForm : Form
 
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "Image files (*.mim, *.bmp, *.tiff, *.jpeg/jpg, *.png, *.raw) | *.mim; *.bmp; *.tiff; *.jpeg; *.jpg; *.png; *.raw";
-            if ((DialogResult)dlg.ShowDialog() == DialogResult.OK)
+            if (dlg.ShowDialog() == DialogResult.OK)
                 Filename = dlg.FileName;
             else
             {
@@ -108,8 +108,8 @@ public partial class ROIWinForm : Form
                     // The ratio is image pixels per display pixel. For example, a 1282 x 1080
                     // image in the 641 x 540 box gives 2.0 on both axes. Until an image loads,
                     // both ratios stay 0.
-                    if (_imageWidth > 0) _widthRatio = (double)_imageWidth / pnl_Display.Width;
-                    if (_imageHeight > 0) _heightRatio = (double)_imageHeight / pnl_Display.Height;
+                    if (_imageWidth > 0) _widthRatio = _imageWidth / pnl_Display.Width;
+                    if (_imageHeight > 0) _heightRatio = _imageHeight / pnl_Display.Height;
                     tB_Status2.Text = string.Format("File: {0}  --  {1} x {2}", Filename, _imageWidth, _imageHeight);
                 }
                 
@@ -459,8 +459,8 @@ public partial class ROIWinForm : Form
                 p.Width = DrawPenSize;
                 if (IsShowCrossHair)
                 {
-                    g.DrawLine(p, 0, (int)(nCenterY / 2), (int)(nCenterX), (int)(nCenterY / 2));
-                    g.DrawLine(p, (int)(nCenterX / 2), 0, (int)(nCenterX / 2), (int)(nCenterY));
+                    g.DrawLine(p, 0, nCenterY / 2, nCenterX, nCenterY / 2);
+                    g.DrawLine(p, nCenterX / 2, 0, nCenterX / 2, nCenterY);
                 }
 
                 if (RegSelectedType == RegionSelectionType.Rectangle)
@@ -635,7 +635,7 @@ public partial class ROIWinForm : Form
 
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = "BMP Image files (*.bmp) | *.bmp";
-            if ((DialogResult)dlg.ShowDialog() == DialogResult.OK)
+            if (dlg.ShowDialog() == DialogResult.OK)
                 Filename = dlg.FileName;
             else
             {
@@ -671,7 +671,7 @@ public partial class ROIWinForm : Form
                                 using (Font font = new Font("Arial", 16))
                                 using (SolidBrush brush = new SolidBrush(RegSelectedColor))
                                     gr.DrawString(tB_RegPara4.Text, font, brush,
-                                        (float)(int)nuD_RegPara1.Value, (float)(int)nuD_RegPara2.Value);
+                                        (int)nuD_RegPara1.Value, (int)nuD_RegPara2.Value);
                                 break;
                             case RegionSelectionType.Line:
                                 gr.DrawLine(p, (int)nuD_RegPara1.Value, (int)nuD_RegPara2.Value, (int)nuD_RegPara3.Value,
