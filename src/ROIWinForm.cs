@@ -449,8 +449,8 @@ public partial class ROIWinForm : Form
 
         // These hold the full box size. Halving them places the crosshair at the centre of the
         // display.
-        int nCenterX = pnl_Display.Width;
-        int nCenterY = pnl_Display.Height;
+        int nDisplayWidth = pnl_Display.Width;
+        int nDisplayHeight = pnl_Display.Height;
 
         try
         {
@@ -459,8 +459,8 @@ public partial class ROIWinForm : Form
                 p.Width = DrawPenSize;
                 if (IsShowCrossHair)
                 {
-                    g.DrawLine(p, 0, nCenterY / 2, nCenterX, nCenterY / 2);
-                    g.DrawLine(p, nCenterX / 2, 0, nCenterX / 2, nCenterY);
+                    g.DrawLine(p, 0, nDisplayHeight / 2, nDisplayWidth, nDisplayHeight / 2);
+                    g.DrawLine(p, nDisplayWidth / 2, 0, nDisplayWidth / 2, nDisplayHeight);
                 }
 
                 if (RegSelectedType == RegionSelectionType.Rectangle)
@@ -561,15 +561,15 @@ public partial class ROIWinForm : Form
                     nRegionX = (int)((double)nuD_RegPara1.Value / _widthRatio) - nRegionRadius;
                     nRegionY = (int)((double)nuD_RegPara2.Value / _heightRatio) - nRegionRadius;
                     int nAngleStart = (int)nuD_RegPara4.Value;
-                    int nAngleSweep = (int)nuD_RegPara5.Value;
+                    int nAngleStop = (int)nuD_RegPara5.Value;
 
                     g.TranslateTransform(nRegionX, nRegionY);
                     // Arguments: p: Pen
                     //           0,0: corner of enclosing the ellipse
                     //           r*2,r*2: height & width of ellipse                
                     //           -nAngleStart: degrees - the angle the arc starts, measured from x-axis 
-                    //           -(nAngleSweep-nAngleStart): degrees - the angle to sweep, measured from the start angle
-                    g.DrawPie(p, 0, 0, nRegionRadius * 2, nRegionRadius * 2, -nAngleStart, -(nAngleSweep - nAngleStart));
+                    //           -(nAngleStop-nAngleStart): degrees - the angle to sweep, measured from the start angle
+                    g.DrawPie(p, 0, 0, nRegionRadius * 2, nRegionRadius * 2, -nAngleStart, -(nAngleStop - nAngleStart));
 
                 }
                 else if (RegSelectedType == RegionSelectionType.ArcRing)
