@@ -132,8 +132,7 @@ public partial class ROIWinForm : Form
         Point imgPos = TranslateImagePosition(e.Location);
         int iValue = GetIntensityValueOnCoordinate(imgPos);
 
-        string Message = string.Format("X: {0} Y: {1} Value: {2}", imgPos.X, imgPos.Y, iValue);
-        tB_Status.Text = Message;
+        tB_Status.Text = string.Format("X: {0} Y: {1} Value: {2}", imgPos.X, imgPos.Y, iValue);
     }
     /// <summary>
     /// Translate the location of the mouse on picturebox to the location of the image
@@ -414,8 +413,7 @@ public partial class ROIWinForm : Form
         double distance = 0;
         try
         {
-            double t = Math.Pow((BX - AX), 2) + Math.Pow((BY - AY), 2);
-            distance = Math.Sqrt(t);
+            distance = Math.Sqrt(Math.Pow((BX - AX), 2) + Math.Pow((BY - AY), 2));
         }
         catch
         { }
@@ -525,7 +523,6 @@ public partial class ROIWinForm : Form
                 {
                     nRegionX = (int)((double)nuD_RegPara1.Value / _widthRatio);
                     nRegionY = (int)((double)nuD_RegPara2.Value / _heightRatio);
-                    string sText = tB_RegPara4.Text;
                     nAngle = (int)nuD_RegPara3.Value;
                     g.TranslateTransform(nRegionX, nRegionY);
                     // The text is rotated about its own anchor point by moving the origin there
@@ -533,7 +530,7 @@ public partial class ROIWinForm : Form
                     g.RotateTransform(-nAngle);
                     using (Font font = new Font("Arial", 16))
                     using (SolidBrush brush = new SolidBrush(RegSelectedColor))
-                        g.DrawString(sText, font, brush, 0, 0);
+                        g.DrawString(tB_RegPara4.Text, font, brush, 0, 0);
                 }
                 else if (RegSelectedType == RegionSelectionType.Line)
                 {
